@@ -13,7 +13,7 @@ namespace ConsoleApplication1
             var host = args.Length >= 1 ? args[0] : "203.0.113.10";
             var password = args.Length >= 2 ? args[1] : "PASSWORD";
             
-            System.Net.ServicePointManager.ServerCertificateValidationCallback += (sender, certificate, chain, sslPolicyErrors) => sslPolicyErrors == 0;
+            System.Net.ServicePointManager.ServerCertificateValidationCallback += (sender, certificate, chain, sslPolicyErrors) => sslPolicyErrors == System.Net.Security.SslPolicyErrors.None;
             System.Net.ServicePointManager.SecurityProtocol |= System.Net.SecurityProtocolType.Tls11 | System.Net.SecurityProtocolType.Tls12;
             System.Net.ServicePointManager.Expect100Continue = false;
 

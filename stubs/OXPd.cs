@@ -7,10 +7,7 @@ namespace OXPd.Domain.ServiceDiscovery
 {
     public static class DiscoveryTreeTranslator
     {
-        public static XDocument GetOXPdDiscoveryTree(string host)
-        {
-            return XDocument.Load("http://" + host + "/oxpd");
-        }
+        public static XDocument GetOXPdDiscoveryTree(string host) => XDocument.Load("http://" + host + "/oxpd");
     }
 }
 
@@ -36,17 +33,11 @@ namespace OXPd.Service.Authorization
 
     public class AuthorizationProxyFactory : OXPd.Helpers.ProxyFactory<IAuthorizationProxy>
     {
-        public IAuthorizationProxy CreateProxy(XDocument tree, string host, string password)
-        {
-            return new AuthorizationProxy { BaseAddress = "http://" + host + tree.Root.Element("Authorization").Value, Credentials = new NetworkCredential("admin", password) };
-        }
+        public IAuthorizationProxy CreateProxy(XDocument tree, string host, string password) => new AuthorizationProxy { BaseAddress = "http://" + host + tree.Root.Element("Authorization").Value, Credentials = new NetworkCredential("admin", password) };
     }
 
     class AuthorizationProxy : WebClient, IAuthorizationProxy
     {
-        public Permission[] GetPermissions(string locale)
-        {
-            return (Permission[])new XmlSerializer(typeof(Permission[])).Deserialize(OpenRead(locale));
-        }
+        public Permission[] GetPermissions(string locale) => (Permission[])new XmlSerializer(typeof(Permission[])).Deserialize(OpenRead(locale));
     }
 }
